@@ -44,7 +44,7 @@ namespace CalmeVik.GBMMS.Ctrl
         /// <summary>
         /// 显示的数值，空文本为0
         /// </summary>
-        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        [Browsable(false)]
         public decimal Value
         {
             get
@@ -53,14 +53,6 @@ namespace CalmeVik.GBMMS.Ctrl
                 decimal.TryParse(Text, NumberStyles.Float, CultureInfo.CurrentCulture, out number);
                 return number;
             }
-            set { Text = value.ToString(CultureInfo.CurrentCulture); }
-        }
-
-        protected override void OnLeave(System.EventArgs e)
-        {
-            // 录入后按小数位数重新显示
-            Text = base.Text;
-            base.OnLeave(e);
         }
     }
 }
