@@ -24,7 +24,8 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon
                 Console.WriteLine(USAGE);
                 return 1;
             }
-            Application.Run(form);
+            // 宿主以模态对话框打开这些窗体，设置 DialogResult 即关闭
+            form.ShowDialog();
             return 0;
         }
 
