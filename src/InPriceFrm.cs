@@ -72,7 +72,7 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon
         public InPriceFrm(MdcRoomView mdcRoom)
         {
             InitializeComponent();
-            Init(false);
+            Init(true);
             ShowData(mdcRoom);
             if (!string.IsNullOrEmpty(mdcRoom.BarCode))
             {
@@ -85,7 +85,7 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon
         public InPriceFrm(MdcChsRoomView mdcChsRoom)
         {
             InitializeComponent();
-            Init(true);
+            Init(false);
             ShowData(mdcChsRoom);
             if (!string.IsNullOrEmpty(mdcChsRoom.ID))
             {

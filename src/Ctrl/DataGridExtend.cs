@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Windows.Forms;
+using OfficeOpenXml;
 
 namespace CalmeVik.CSharp.Ctrl
 {
@@ -31,7 +34,50 @@ namespace CalmeVik.CSharp.Ctrl
         /// <param name="owner">保存对话框的所有者</param>
         public void ToExcel(string title, Form owner)
         {
-            throw new NotImplementedException();
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            saveFileDialog.Filter = "Excel 文件|*.xlsx";
+            saveFileDialog.FileName = title;
+            if (saveFileDialog.ShowDialog(owner) != DialogResult.OK)
+            {
+                return;
+            }
+
+            // 按显示顺序取可见列
+            List<DataGridViewColumn> columns = new List<DataGridViewColumn>();
+            foreach (DataGridViewColumn column in this.Columns)
+            {
+                if (column.Visible)
+                {
+                    columns.Add(column);
+                }
+            }
+            columns.Sort(delegate (DataGridViewColumn a, DataGridViewColumn b) { return a.DisplayIndex.CompareTo(b.DisplayIndex); });
+
+            using (ExcelPackage package = new ExcelPackage())
+            {
+                ExcelWorksheet sheet = package.Workbook.Worksheets.Add("Sheet1");
+                for (int c = 0; c < columns.Count; c++)
+                {
+                    sheet.Cells[1, c + 1].Value = columns[c].HeaderText;
+                }
+                for (int r = 0; r < this.Rows.Count; r++)
+                {
+                    for (int c = 0; c < columns.Count; c++)
+                    {
+                        object value = this.Rows[r].Cells[columns[c].Index].Value;
+                        sheet.Cells[r + 2, c + 1].Value = value == DBNull.Value ? null : value;
+                        if (value is DateTime)
+                        {
+                            sheet.Cells[r + 2, c + 1].Style.Numberformat.Format = "yyyy-mm-dd";
+                        }
+                    }
+                    if (ExcelCompelete != null)
+                    {
+                        ExcelCompelete((r + 1) * 100 / this.Rows.Count);
+                    }
+                }
+                package.SaveAs(new FileInfo(saveFileDialog.FileName));
+            }
         }
     }
 }

@@ -14,7 +14,9 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public DataTable GetSupplyMdc(string where)
         {
-            throw new NotImplementedException();
+            return DbHelper.ExecuteTable("select name as \"Name\", unit as \"Unit\", price as \"Price\", production_factory as \"ProductionFactory\", "
+                + "license_title as \"LicenseTitle\", standards as \"Standards\", supply_factory as \"SupplyFactory\", login_date as \"LoginDate\", "
+                + "drug_form as \"DrugForm\", supply_factory_code as \"SupplyFactoryCode\" from v_supply_mdc" + where);
         }
 
         /// <summary>
@@ -22,7 +24,9 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public DataTable GetSupplyMdcChs(string where)
         {
-            throw new NotImplementedException();
+            return DbHelper.ExecuteTable("select name as \"Name\", unit as \"Unit\", price as \"Price\", production_area as \"ProductionArea\", "
+                + "standards as \"Standards\", supply_factory as \"SupplyFactory\", login_date as \"LoginDate\", "
+                + "supply_factory_code as \"SupplyFactoryCode\" from v_supply_mdc_chs" + where);
         }
     }
 }

@@ -16,7 +16,9 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public DataTable GetInStorageByBarCode(string barCode)
         {
-            throw new NotImplementedException();
+            return DbHelper.ExecuteTable("select h.count as \"Count\", h.price as \"Price\", s.name as \"SupplyFactory\", h.in_storage_date as \"InStorageDate\" "
+                + "from in_storage_history h left join supply_factory s on s.code = h.supply_factory_code "
+                + "where h.bar_code = @p0 order by h.in_storage_date desc", barCode);
         }
 
         /// <summary>
@@ -24,7 +26,9 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public DataTable GetInChsStorageByChsMdcID(string id)
         {
-            throw new NotImplementedException();
+            return DbHelper.ExecuteTable("select h.count as \"Count\", h.price as \"Price\", s.name as \"SupplyFactory\", h.in_storage_date as \"InStorageDate\" "
+                + "from in_chs_storage_history h left join supply_factory s on s.code = h.supply_factory_code "
+                + "where h.chs_mdc_id = @p0 order by h.in_storage_date desc", id);
         }
 
         #endregion
