@@ -65,6 +65,11 @@ namespace CalmeVik.CSharp.Ctrl
                     for (int c = 0; c < columns.Count; c++)
                     {
                         object value = this.Rows[r].Cells[columns[c].Index].Value;
+                        if (value is float)
+                        {
+                            // 单精度转为十进制，免得 6.2 写成 6.1999998…
+                            value = Convert.ToDecimal(value);
+                        }
                         sheet.Cells[r + 2, c + 1].Value = value == DBNull.Value ? null : value;
                         if (value is DateTime)
                         {

@@ -28,7 +28,7 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon.Tests
                 + "('690004', 7, 9, '2024-02-01', '2024-02-01 09:00', 'S2')");
             TestDb.Exec("insert into mdc_chs_room (id, name, unit_code, production_area_code) values ('C1', '当归', 'U2', 'A1'), ('C2', '黄芪', 'U2', 'A1')");
             TestDb.Exec("insert into in_chs_storage_history (chs_mdc_id, count, price, in_date, in_storage_date, supply_factory_code) values "
-                + "('C1', 100, 0.25, '2024-01-05', '2024-01-05 09:00', 'S2'), ('C2', 50, 0.5, '2024-01-05', '2024-01-05 09:00', 'S1')");
+                + "('C1', 100, 0.25, '2024-01-05', '2024-01-05 09:00', 'S2'), ('C2', 50, 0.3, '2024-01-05', '2024-01-05 09:00', 'S1')");
         }
 
         private static DataGridView Grid(Form form, string name)
@@ -84,11 +84,27 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon.Tests
             InPriceFrm form = (InPriceFrm)Ui.Open("张三", "0", dialog, key, name);
             DataGridView supply = Grid(form, grid);
             Assert.Equal(new[] { name }, Column(supply, "Name"));
-            supply.Rows[0].Selected = true;
-            Ui.Call(form, handler, null, EventArgs.Empty);
+            // 调用者用 ShowDialog 打开：按钮选中后对话框以 OK 关闭（没关上时第二次计时取消，免得挂住）
+            int ticks = 0;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                if (++ticks == 1)
+                {
+                    supply.Rows[0].Selected = true;
+                    Ui.Call(form, handler, null, EventArgs.Empty);
+                }
+                else
+                {
+                    form.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            DialogResult result = form.ShowDialog();
+            timer.Dispose();
+            Assert.Equal(DialogResult.OK, result);
             Assert.Equal(supplier, form.SupplyFactoryBind.Name);
             Assert.Equal(code, form.SupplyFactoryBind.Code);
-            Assert.Equal(DialogResult.OK, form.DialogResult);
         }
 
         [Theory]
@@ -126,8 +142,9 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon.Tests
                 }
                 Assert.Equal(new[] { "供应厂商", "名称", "规格", "产地", "登记时间", "单位", "进价" }.OrderBy(h => h, StringComparer.Ordinal), headers.OrderBy(h => h, StringComparer.Ordinal));
                 int supplier = headers.IndexOf("供应厂商") + 1, name = headers.IndexOf("名称") + 1, date = headers.IndexOf("登记时间") + 1;
-                Assert.Equal(new[] { "九州通", "当归", "2024-01-05" }, new[] { sheet.Cells[2, supplier].Text, sheet.Cells[2, name].Text, sheet.Cells[2, date].Text });
-                Assert.Equal(new[] { "华东医药", "黄芪" }, new[] { sheet.Cells[3, supplier].Text, sheet.Cells[3, name].Text });
+                int price = headers.IndexOf("进价") + 1;
+                Assert.Equal(new[] { "九州通", "当归", "2024-01-05", "0.25" }, new[] { sheet.Cells[2, supplier].Text, sheet.Cells[2, name].Text, sheet.Cells[2, date].Text, sheet.Cells[2, price].Text });
+                Assert.Equal(new[] { "华东医药", "黄芪", "0.3" }, new[] { sheet.Cells[3, supplier].Text, sheet.Cells[3, name].Text, sheet.Cells[3, price].Text });
                 Assert.Null(sheet.Cells[4, 1].Value);
             }
             File.Delete(file);
