@@ -24,8 +24,12 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon
                 Console.WriteLine(USAGE);
                 return 1;
             }
-            // 宿主以模态对话框打开这些窗体，设置 DialogResult 即关闭
-            form.ShowDialog();
+            // 宿主以模态对话框打开这些窗体，设置 DialogResult 即关闭；进价窗体交回所选的供应厂商
+            InPriceFrm inPriceFrm = form as InPriceFrm;
+            if (form.ShowDialog() == DialogResult.OK && inPriceFrm != null)
+            {
+                Console.WriteLine("{0} {1}", inPriceFrm.SupplyFactoryBind.Name, inPriceFrm.SupplyFactoryBind.Code);
+            }
             return 0;
         }
 
