@@ -132,11 +132,32 @@ namespace CalmeVik.GBMMS.Facade
         #region 中药拆零
 
         /// <summary>
+        /// 可拆零批次的查询：中药信息、批次、分类、单位、产地、供应厂商和批次的入库单号
+        /// </summary>
+        private const string SCRAPS_CHS_BATCH_SQL =
+            "select coalesce(t.name, '') as \"Type\", r.name as \"Name\", coalesce(u.name, '') as \"Unit\", "
+            + "coalesce(a.name, '') as \"ProductionArea\", r.standards as \"Standards\", r.id as \"ID\", "
+            + "r.type_code as \"TypeCode\", r.unit_code as \"UnitCode\", r.production_area_code as \"ProductionAreaCode\", "
+            + "b.price_code as \"PriceCode\", r.chs_code as \"ChsCode\", r.min_storage as \"MinStorage\", "
+            + "r.max_storage as \"MaxStorage\", r.is_fraction as \"IsFraction\", r.is_discount as \"IsDiscount\", "
+            + "r.is_unsell as \"IsUnSell\", r.fraction_base as \"FractionBase\", r.discount as \"Discount\", "
+            + "b.count as \"Count\", b.in_price as \"InPrice\", b.out_price as \"OutPrice\", "
+            + "b.supply_factory_code as \"SupplyFactoryCode\", coalesce(f.name, '') as \"SupplyFactory\", "
+            + "b.in_storage_date as \"InStorageDate\", "
+            + "coalesce((select h.in_storage_id from in_chs_storage_history h where h.chs_mdc_id = b.id "
+            + "and h.in_storage_date = b.in_storage_date order by h.id limit 1), '') as \"InStorageID\" "
+            + "from mdc_chs_batch b join mdc_chs_room r on r.id = b.id "
+            + "left join base_info t on t.is_mdc = false and t.kind = '分类' and t.code = r.type_code "
+            + "left join base_info u on u.is_mdc = false and u.kind = '单位' and u.code = r.unit_code "
+            + "left join base_info a on a.is_mdc = false and a.kind = '产地' and a.code = r.production_area_code "
+            + "left join supply_factory f on f.code = b.supply_factory_code ";
+
+        /// <summary>
         /// 按ID取得可拆零批次
         /// </summary>
         public DataTable GetScrapsMdcChsBatchByID(string id)
         {
-            throw new NotImplementedException();
+            return DbHelper.ExecuteTable(SCRAPS_CHS_BATCH_SQL + "where r.id = @p0 order by b.in_storage_date", id);
         }
 
         /// <summary>
@@ -144,7 +165,8 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public DataTable GetScrapsMdcChsBatchByChsCode(string chsCode)
         {
-            throw new NotImplementedException();
+            return DbHelper.ExecuteTable(
+                SCRAPS_CHS_BATCH_SQL + "where r.chs_code like @p0 || '%' order by r.id, b.in_storage_date", chsCode);
         }
 
         /// <summary>
@@ -152,7 +174,8 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public bool IsScrapsInChsStorage(string id, DateTime day)
         {
-            throw new NotImplementedException();
+            return Convert.ToInt32(DbHelper.ExecuteScalar(
+                "select count(*) from in_chs_storage_history where chs_mdc_id = @p0 and in_date = @p1", id, day.Date)) > 0;
         }
 
         /// <summary>
@@ -160,7 +183,10 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public void ScrapsMdcChsOutStorage(string id, DateTime inStorageDate, int count)
         {
-            throw new NotImplementedException();
+            // 窗体从表格文字解析入库时间，只到秒
+            DbHelper.ExecuteNonQuery(
+                "update mdc_chs_batch set count = @p2 where id = @p0 and date_trunc('second', in_storage_date) = @p1",
+                id, inStorageDate, count);
         }
 
         /// <summary>
@@ -168,7 +194,15 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public void ScrapsInChsStorage(InChsStorageHistory inChsStorage)
         {
-            throw new NotImplementedException();
+            DbHelper.ExecuteNonQuery(
+                "insert into in_chs_storage_history (in_storage_id, chs_mdc_id, name, chs_code, count, price, in_date, "
+                + "in_storage_date, standards, type_code, unit_code, production_area_code, supply_factory_code, worker) "
+                + "values (coalesce(@p0, ''), @p1, coalesce(@p2, ''), coalesce(@p3, ''), @p4, @p5, @p6, @p7, coalesce(@p8, ''), "
+                + "coalesce(@p9, ''), coalesce(@p10, ''), coalesce(@p11, ''), coalesce(@p12, ''), coalesce(@p13, ''))",
+                inChsStorage.InStorageID, inChsStorage.ChsMdcID, inChsStorage.Name, inChsStorage.ChsCode,
+                inChsStorage.Count, inChsStorage.Price, inChsStorage.InDate.Date, inChsStorage.InStorageDate,
+                inChsStorage.Standards, inChsStorage.TypeCode, inChsStorage.UnitCode, inChsStorage.ProductionAreaCode,
+                inChsStorage.SupplyFactoryCode, inChsStorage.Worker);
         }
 
         /// <summary>
@@ -176,7 +210,7 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public bool IsMdcChsRoomExistID(string id)
         {
-            throw new NotImplementedException();
+            return Convert.ToInt32(DbHelper.ExecuteScalar("select count(*) from mdc_chs_room where id = @p0", id)) > 0;
         }
 
         /// <summary>
@@ -184,23 +218,41 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public void InsertMdcChsRoom(MdcChsRoom mdcChsRoom)
         {
-            throw new NotImplementedException();
+            DbHelper.ExecuteNonQuery(
+                "insert into mdc_chs_room (id, name, chs_code, standards, type_code, unit_code, production_area_code, "
+                + "is_fraction, is_discount, is_unsell, fraction_base, discount) values (@p0, @p1, coalesce(@p2, ''), "
+                + "coalesce(@p3, ''), coalesce(@p4, ''), coalesce(@p5, ''), coalesce(@p6, ''), @p7, @p8, @p9, @p10, @p11)",
+                mdcChsRoom.ID, mdcChsRoom.Name, mdcChsRoom.ChsCode, mdcChsRoom.Standards, mdcChsRoom.TypeCode,
+                mdcChsRoom.UnitCode, mdcChsRoom.ProductionAreaCode, mdcChsRoom.IsFraction, mdcChsRoom.IsDiscount,
+                mdcChsRoom.IsUnSell, mdcChsRoom.FractionBase, mdcChsRoom.Discount);
         }
 
         /// <summary>
-        /// 修改中药
+        /// 修改中药（未选单位时保留原单位）
         /// </summary>
         public void UpdateMdcChsRoom(MdcChsRoom mdcChsRoom)
         {
-            throw new NotImplementedException();
+            DbHelper.ExecuteNonQuery(
+                "update mdc_chs_room set name = @p1, chs_code = coalesce(@p2, ''), standards = coalesce(@p3, ''), "
+                + "type_code = coalesce(@p4, ''), unit_code = coalesce(@p5, unit_code), production_area_code = coalesce(@p6, ''), "
+                + "is_fraction = @p7, is_discount = @p8, is_unsell = @p9, fraction_base = @p10, discount = @p11 where id = @p0",
+                mdcChsRoom.ID, mdcChsRoom.Name, mdcChsRoom.ChsCode, mdcChsRoom.Standards, mdcChsRoom.TypeCode,
+                mdcChsRoom.UnitCode, mdcChsRoom.ProductionAreaCode, mdcChsRoom.IsFraction, mdcChsRoom.IsDiscount,
+                mdcChsRoom.IsUnSell, mdcChsRoom.FractionBase, mdcChsRoom.Discount);
         }
 
         /// <summary>
-        /// 新增拆零批次
+        /// 新增拆零批次；同一批次再次拆零时数量累加到已有的拆零批次
         /// </summary>
         public void ScrapsInsertMdcChsBatch(MdcChsBatch mdcChsBatch)
         {
-            throw new NotImplementedException();
+            DbHelper.ExecuteNonQuery(
+                "insert into mdc_chs_batch (id, in_storage_date, count, in_count, in_price, out_price, supply_factory_code, price_code) "
+                + "values (@p0, @p1, @p2, @p3, @p4, @p5, coalesce(@p6, ''), coalesce(@p7, '')) "
+                + "on conflict (id, in_storage_date) do update set count = mdc_chs_batch.count + excluded.count, "
+                + "in_count = mdc_chs_batch.in_count + excluded.in_count, in_price = excluded.in_price, out_price = excluded.out_price",
+                mdcChsBatch.ID, mdcChsBatch.InStorageDate, mdcChsBatch.Count, mdcChsBatch.InCount, mdcChsBatch.InPrice,
+                mdcChsBatch.OutPrice, mdcChsBatch.SupplyFactoryCode, mdcChsBatch.PriceCode);
         }
 
         /// <summary>
@@ -208,7 +260,8 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public bool IsExistMdcChsPrice(string id, string priceCode)
         {
-            throw new NotImplementedException();
+            return Convert.ToInt32(DbHelper.ExecuteScalar(
+                "select count(*) from mdc_chs_price where chs_mdc_id = @p0 and price_code = @p1", id, priceCode)) > 0;
         }
 
         /// <summary>
@@ -216,7 +269,9 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public void InsertMdcChsPrice(MdcChsPrice mdcChsPrice)
         {
-            throw new NotImplementedException();
+            DbHelper.ExecuteNonQuery(
+                "insert into mdc_chs_price (chs_mdc_id, price_code, price_value) values (@p0, @p1, @p2)",
+                mdcChsPrice.ChsMdcID, mdcChsPrice.PriceCode, mdcChsPrice.PriceValue);
         }
 
         /// <summary>
@@ -224,7 +279,9 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public void UpdateMdcChsPrice(MdcChsPrice mdcChsPrice)
         {
-            throw new NotImplementedException();
+            DbHelper.ExecuteNonQuery(
+                "update mdc_chs_price set price_value = @p2 where chs_mdc_id = @p0 and price_code = @p1",
+                mdcChsPrice.ChsMdcID, mdcChsPrice.PriceCode, mdcChsPrice.PriceValue);
         }
 
         #endregion
