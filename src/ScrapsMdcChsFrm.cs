@@ -493,6 +493,12 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon
         /// <param name="e"></param>
         private void dgvScrapsMdcChs_SelectionChanged(object sender, EventArgs e)
         {
+            // Mono's grid clears its selection while the form is disposed. Clear would then raise
+            // the rate handler's message box on the closing form, which never returns.
+            if (Disposing)
+            {
+                return;
+            }
             // Clearing first means the detail fields don't keep the last row's data when the
             // selection becomes empty.
             Clear();

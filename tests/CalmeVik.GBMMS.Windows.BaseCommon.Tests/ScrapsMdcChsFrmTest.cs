@@ -97,7 +97,8 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon.Tests
         public void SplitTwiceMovesStockToSplitHerb()
         {
             Assert.True(Split(2, 1000, DialogResult.OK).IsDisposed);
-            Assert.Equal("是否确定将［当归］\n 2［kg］拆成2 X 1000［g］出售？", texts[0]);
+            // 关闭时不再有别的消息框
+            Assert.Equal(new[] { "是否确定将［当归］\n 2［kg］拆成2 X 1000［g］出售？" }, texts);
             Assert.Equal(8, TestDb.Scalar("select count from mdc_chs_batch where id = 'C001'"));
             Assert.Equal("当归|DG|02|01|true", TestDb.Scalar(
                 "select name || '|' || chs_code || '|' || unit_code || '|' || type_code || '|' || is_fraction from mdc_chs_room where id = 'C001*'"));
@@ -107,6 +108,7 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon.Tests
                 "select in_storage_id || '|' || count || '|' || worker from in_chs_storage_history where chs_mdc_id = 'C001*' and in_date = current_date"));
 
             Assert.True(Split(3, 1000, DialogResult.OK, DialogResult.Yes).IsDisposed);
+            Assert.Equal(2, texts.Count);
             Assert.Equal("今天的［当归］拆零中药已经存在！是否继续拆零？", texts[1]);
             Assert.Equal(5, TestDb.Scalar("select count from mdc_chs_batch where id = 'C001'"));
             Assert.Equal(5000, TestDb.Scalar("select count from mdc_chs_batch where id = 'C001*'"));
