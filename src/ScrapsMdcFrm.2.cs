@@ -433,11 +433,12 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon
             txtStandards.Text = "";
             dtpProductionDate.Value = "";
             cboUnit.Text = "";
+            // Reset while the pack prices are still filled: ValueChanged parses them.
+            nudScrapsCount.Value = 0;
             nebCount.Text = "";
             nebPrice.Text = "";
             nebOutPrice.Text = "";
             lblScrapsUnit.Text = lblOutUnit.Text = lblInUnit.Text = "";
-            nudScrapsCount.Value = 0;
             cboScrapsUnit.Text = "";
             nebScrapsPrice.Text = "";
             nebScrapsOutPrice.Text = "";

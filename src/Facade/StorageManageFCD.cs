@@ -32,11 +32,39 @@ namespace CalmeVik.GBMMS.Facade
         #region 药品拆零
 
         /// <summary>
+        /// 可拆零批次的查询：药品、批次、供应厂商，上次拆零的数量和单位，批次的入库单号
+        /// </summary>
+        private const string SCRAPS_MDC_BATCH_SQL =
+            "select t.name as \"Type\", r.name as \"Name\", u.name as \"Unit\", pf.name as \"ProductionFactory\","
+            + " r.license_title as \"LicenseTitle\", r.standards as \"Standards\", r.bar_code as \"BarCode\","
+            + " r.type_code as \"TypeCode\", r.drug_form_code as \"DrugFormCode\", df.name as \"DrugForm\","
+            + " r.unit_code as \"UnitCode\", r.production_factory_code as \"ProductionFactoryCode\","
+            + " b.price_code as \"PriceCode\", r.chs_code as \"ChsCode\", r.is_fraction as \"IsFraction\","
+            + " r.is_discount as \"IsDiscount\", r.is_unsell as \"IsUnSell\", r.fraction_base as \"FractionBase\","
+            + " r.discount as \"Discount\", b.count as \"Count\", b.in_price as \"InPrice\", b.out_price as \"OutPrice\","
+            + " b.production_date as \"ProductionDate\", b.effective_date as \"EffectiveDate\","
+            + " b.batch_number as \"BatchNumber\", b.supply_factory_code as \"SupplyFactoryCode\","
+            + " sf.name as \"SupplyFactory\", b.in_storage_date as \"InStorageDate\","
+            + " s.count as \"ScrapsCount\", s.unit as \"ScrapsUnit\", coalesce(h.in_storage_id, '') as \"InStorageID\""
+            + " from mdc_batch b join mdc_room r on r.bar_code = b.bar_code"
+            + " left join base_info t on t.is_mdc and t.kind = '分类' and t.code = r.type_code"
+            + " left join base_info u on u.is_mdc and u.kind = '单位' and u.code = r.unit_code"
+            + " left join base_info df on df.is_mdc and df.kind = '剂型' and df.code = r.drug_form_code"
+            + " left join base_info pf on pf.is_mdc and pf.kind = '生产厂商' and pf.code = r.production_factory_code"
+            + " left join supply_factory sf on sf.code = b.supply_factory_code"
+            + " left join lateral (select ih.count, su.name as unit from in_storage_history ih"
+            + "   left join base_info su on su.is_mdc and su.kind = '单位' and su.code = ih.unit_code"
+            + "   where ih.bar_code = b.bar_code || '*' order by ih.id desc limit 1) s on true"
+            + " left join lateral (select ih.in_storage_id from in_storage_history ih"
+            + "   where ih.bar_code = b.bar_code and ih.in_storage_date = b.in_storage_date order by ih.id limit 1) h on true";
+
+        /// <summary>
         /// 按条形码取得可拆零批次
         /// </summary>
         public DataTable GetScrapsMdcBatchByBarCode(string barCode)
         {
-            throw new NotImplementedException();
+            return DbHelper.ExecuteTable(SCRAPS_MDC_BATCH_SQL
+                + " where b.bar_code = @p0 order by b.in_storage_date", barCode);
         }
 
         /// <summary>
@@ -44,7 +72,8 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public DataTable GetScrapsMdcBatchByChsCode(string chsCode)
         {
-            throw new NotImplementedException();
+            return DbHelper.ExecuteTable(SCRAPS_MDC_BATCH_SQL
+                + " where r.chs_code like @p0 || '%' order by r.chs_code, b.bar_code, b.in_storage_date", chsCode);
         }
 
         /// <summary>
@@ -52,7 +81,9 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public bool IsScrapsInstorage(string barCode, DateTime day)
         {
-            throw new NotImplementedException();
+            return Convert.ToInt32(DbHelper.ExecuteScalar(
+                "select count(*) from in_storage_history where bar_code = @p0 and in_date = @p1::date",
+                barCode, day)) > 0;
         }
 
         /// <summary>
@@ -60,7 +91,9 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public void ScrapsMdcOutStorage(string barCode, DateTime inStorageDate, int count)
         {
-            throw new NotImplementedException();
+            DbHelper.ExecuteNonQuery(
+                "update mdc_batch set count = @p2 where bar_code = @p0 and in_storage_date = @p1",
+                barCode, inStorageDate, count);
         }
 
         /// <summary>
@@ -68,7 +101,16 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public void ScrapsInStorage(InStorageHistory inStorage)
         {
-            throw new NotImplementedException();
+            DbHelper.ExecuteNonQuery(
+                "insert into in_storage_history (in_storage_id, bar_code, name, chs_code, batch_number, count, price,"
+                + " in_date, in_storage_date, production_date, effective_date, license_title, standards, type_code,"
+                + " unit_code, drug_form_code, production_factory_code, supply_factory_code, worker)"
+                + " values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18)",
+                inStorage.InStorageID, inStorage.BarCode, inStorage.Name, inStorage.ChsCode, inStorage.BatchNumber,
+                inStorage.Count, inStorage.Price, inStorage.InDate, inStorage.InStorageDate, inStorage.ProductionDate,
+                inStorage.EffectiveDate, inStorage.LicenseTitle, inStorage.Standards, inStorage.TypeCode,
+                inStorage.UnitCode, inStorage.DrugFormCode, inStorage.ProductionFactoryCode,
+                inStorage.SupplyFactoryCode, inStorage.Worker);
         }
 
         /// <summary>
@@ -76,7 +118,8 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public bool IsMdcRoomExistBarCode(string barCode)
         {
-            throw new NotImplementedException();
+            return Convert.ToInt32(DbHelper.ExecuteScalar(
+                "select count(*) from mdc_room where bar_code = @p0", barCode)) > 0;
         }
 
         /// <summary>
@@ -84,7 +127,12 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public void InsertMdcRoom(MdcRoom mdcRoom)
         {
-            throw new NotImplementedException();
+            DbHelper.ExecuteNonQuery(
+                "insert into mdc_room (name, chs_code, license_title, standards, type_code, unit_code, drug_form_code,"
+                + " production_factory_code, min_storage, max_storage, is_fraction, is_discount, is_unsell,"
+                + " fraction_base, discount, bar_code)"
+                + " values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15)",
+                MdcRoomValues(mdcRoom));
         }
 
         /// <summary>
@@ -92,15 +140,40 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public void UpdateMdcRoom(MdcRoom mdcRoom)
         {
-            throw new NotImplementedException();
+            DbHelper.ExecuteNonQuery(
+                "update mdc_room set name = @p0, chs_code = @p1, license_title = @p2, standards = @p3, type_code = @p4,"
+                + " unit_code = @p5, drug_form_code = @p6, production_factory_code = @p7, min_storage = @p8,"
+                + " max_storage = @p9, is_fraction = @p10, is_discount = @p11, is_unsell = @p12,"
+                + " fraction_base = @p13, discount = @p14 where bar_code = @p15",
+                MdcRoomValues(mdcRoom));
         }
 
         /// <summary>
-        /// 新增拆零批次
+        /// 药品各列的参数值，条形码在最后
+        /// </summary>
+        private static object[] MdcRoomValues(MdcRoom mdcRoom)
+        {
+            return new object[] { mdcRoom.Name, mdcRoom.ChsCode, mdcRoom.LicenseTitle, mdcRoom.Standards,
+                mdcRoom.TypeCode, mdcRoom.UnitCode, mdcRoom.DrugFormCode, mdcRoom.ProductionFactoryCode,
+                mdcRoom.MinStorage, mdcRoom.MaxStorage, mdcRoom.IsFraction, mdcRoom.IsDiscount, mdcRoom.IsUnSell,
+                mdcRoom.FractionBase, mdcRoom.Discount, mdcRoom.BarCode };
+        }
+
+        /// <summary>
+        /// 新增拆零批次；同一批次再次拆零时数量累加，价格取本次
         /// </summary>
         public void ScrapsInsertMdcBatch(MdcBatch mdcBatch)
         {
-            throw new NotImplementedException();
+            DbHelper.ExecuteNonQuery(
+                "insert into mdc_batch (bar_code, in_storage_date, batch_number, count, in_count, in_price, out_price,"
+                + " production_date, effective_date, supply_factory_code, price_code)"
+                + " values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10)"
+                + " on conflict (bar_code, in_storage_date) do update set count = mdc_batch.count + excluded.count,"
+                + " in_count = mdc_batch.in_count + excluded.in_count, in_price = excluded.in_price,"
+                + " out_price = excluded.out_price, price_code = excluded.price_code",
+                mdcBatch.BarCode, mdcBatch.InStorageDate, mdcBatch.BatchNumber, mdcBatch.Count, mdcBatch.InCount,
+                mdcBatch.InPrice, mdcBatch.OutPrice, mdcBatch.ProductionDate, mdcBatch.EffectiveDate,
+                mdcBatch.SupplyFactoryCode, mdcBatch.PriceCode);
         }
 
         /// <summary>
@@ -108,7 +181,8 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public bool IsExistMdcPrice(string barCode, string priceCode)
         {
-            throw new NotImplementedException();
+            return Convert.ToInt32(DbHelper.ExecuteScalar(
+                "select count(*) from mdc_price where bar_code = @p0 and price_code = @p1", barCode, priceCode)) > 0;
         }
 
         /// <summary>
@@ -116,7 +190,9 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public void InsertMdcPrice(MdcPrice mdcPrice)
         {
-            throw new NotImplementedException();
+            DbHelper.ExecuteNonQuery(
+                "insert into mdc_price (bar_code, price_code, price_value) values (@p0, @p1, @p2)",
+                mdcPrice.BarCode, mdcPrice.PriceCode, mdcPrice.PriceValue);
         }
 
         /// <summary>
@@ -124,7 +200,9 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public void UpdateMdcPrice(MdcPrice mdcPrice)
         {
-            throw new NotImplementedException();
+            DbHelper.ExecuteNonQuery(
+                "update mdc_price set price_value = @p2 where bar_code = @p0 and price_code = @p1",
+                mdcPrice.BarCode, mdcPrice.PriceCode, mdcPrice.PriceValue);
         }
 
         #endregion
