@@ -73,7 +73,7 @@ namespace CalmeVik.GBMMS.Facade
         public DataTable GetScrapsMdcBatchByChsCode(string chsCode)
         {
             return DbHelper.ExecuteTable(SCRAPS_MDC_BATCH_SQL
-                + " where r.chs_code like @p0 || '%' order by r.chs_code, b.bar_code, b.in_storage_date", chsCode);
+                + " where r.chs_code ilike @p0 || '%' order by r.chs_code, b.bar_code, b.in_storage_date", chsCode);
         }
 
         /// <summary>
