@@ -307,6 +307,8 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon
             dtpInStorageDate.Value = "";
             txtName.Text = "";
             cboProductionFactory.Text = "";
+            // Reset while the batch prices are still filled: ValueChanged parses them.
+            nudScrapsCount.Value = 0;
             nebCount.Text = "";
             txtStandards.Text = "";
             cboUnit.Text = "";
@@ -314,7 +316,6 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon
 
             enbScrapsInCount.Text = "";
             cboScrapsUnit.Text = "";
-            nudScrapsCount.Value = 0;
             enbScrapsInPrice.Text = "";
             nebScrapsOutPrice.Text = "";
             cboIsFraction.Checked = false;
@@ -493,12 +494,6 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon
         /// <param name="e"></param>
         private void dgvScrapsMdcChs_SelectionChanged(object sender, EventArgs e)
         {
-            // Mono's grid clears its selection while the form is disposed. Clear would then raise
-            // the rate handler's message box on the closing form, which never returns.
-            if (Disposing)
-            {
-                return;
-            }
             // Clearing first means the detail fields don't keep the last row's data when the
             // selection becomes empty.
             Clear();
