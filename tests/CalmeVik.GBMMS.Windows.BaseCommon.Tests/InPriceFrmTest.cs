@@ -156,37 +156,19 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon.Tests
         private static List<string> SaveAs(Action action, string file)
         {
             List<string> names = new List<string>();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
+            Ui.WhenOpen(open => open.GetType().Name == "DialogForm" && open.AcceptButton != null, delegate (Form open)
             {
-                foreach (Form open in Application.OpenForms)
+                foreach (Control control in open.Controls)
                 {
-                    if (open.GetType().Name == "DialogForm" && open.Visible && open.AcceptButton != null)
+                    ComboBox box = control as ComboBox;
+                    if (box != null && box.DropDownStyle != ComboBoxStyle.DropDownList)
                     {
-                        foreach (Control control in open.Controls)
-                        {
-                            ComboBox box = control as ComboBox;
-                            if (box != null && box.DropDownStyle != ComboBoxStyle.DropDownList)
-                            {
-                                names.Add(box.Text);
-                                box.Text = file;
-                            }
-                        }
-                        open.AcceptButton.PerformClick();
-                        break;
+                        names.Add(box.Text);
+                        box.Text = file;
                     }
                 }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
+                open.AcceptButton.PerformClick();
+            }, action);
             return names;
         }
     }

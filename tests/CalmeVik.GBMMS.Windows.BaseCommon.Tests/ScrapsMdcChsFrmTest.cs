@@ -136,5 +136,20 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon.Tests
             Assert.Equal(10, TestDb.Scalar("select count from mdc_chs_batch where id = 'C001'"));
             Assert.Equal(0L, TestDb.Scalar("select count(*) from mdc_chs_room where id = 'C001*'"));
         }
+
+        [Fact]
+        public void UnitButtonAddsHerbalUnitThatListOffersAfter()
+        {
+            Form form = Ui.Open("张三", "0", "scraps-chs");
+            Ui.WhenOpen(open => open is BaseInfoFrm, delegate (Form open)
+            {
+                Ui.Get<TextBox>(open, "txtCode").Text = "03";
+                Ui.Get<TextBox>(open, "txtName").Text = "钱";
+                Ui.Call(open, "btnAdd_Click", null, EventArgs.Empty);
+                open.Close();
+            }, () => Ui.Call(form, "btnUnit_Click", null, EventArgs.Empty));
+            Assert.Equal(false, TestDb.Scalar("select is_mdc from base_info where kind = '单位' and name = '钱'"));
+            Assert.NotEqual(-1, Ui.Get<ComboBox>(form, "cboScrapsUnit").FindStringExact("钱"));
+        }
     }
 }

@@ -147,25 +147,14 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon.Tests
         {
             Form form = Open();
             int rows = -1;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
+            Ui.WhenOpen(open => open is BaseInfoFrm, delegate (Form open)
             {
-                foreach (Form open in Application.OpenForms)
-                {
-                    if (open is BaseInfoFrm && open.Visible)
-                    {
-                        timer.Stop();
-                        rows = Ui.Get<DataGridView>(open, "dgvBaseInfo").Rows.Count;
-                        Ui.Get<TextBox>(open, "txtCode").Text = "05";
-                        Ui.Get<TextBox>(open, "txtName").Text = "支";
-                        Ui.Call(open, "btnAdd_Click", null, EventArgs.Empty);
-                        open.Close();
-                        break;
-                    }
-                }
-            };
-            timer.Start();
-            Ui.Call(form, "btnUnit_Click", null, EventArgs.Empty);
+                rows = Ui.Get<DataGridView>(open, "dgvBaseInfo").Rows.Count;
+                Ui.Get<TextBox>(open, "txtCode").Text = "05";
+                Ui.Get<TextBox>(open, "txtName").Text = "支";
+                Ui.Call(open, "btnAdd_Click", null, EventArgs.Empty);
+                open.Close();
+            }, () => Ui.Call(form, "btnUnit_Click", null, EventArgs.Empty));
             Assert.Equal(2, rows);
             Assert.Equal(true, Db("select is_mdc from base_info where kind = '单位' and name = '支'"));
             ComboBox unit = Ui.Get<ComboBox>(form, "cboScrapsUnit");

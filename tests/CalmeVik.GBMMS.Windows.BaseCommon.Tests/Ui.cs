@@ -52,21 +52,18 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon.Tests
         }
 
         /// <summary>
-        /// 运行 action，期间出现的消息框依次按 answers 回答，返回各消息框的文字
+        /// 运行 action，期间每出现一个符合 match 的窗体就交给 answer 处理
         /// </summary>
-        public static List<string> Answer(Action action, params DialogResult[] answers)
+        public static void WhenOpen(Predicate<Form> match, Action<Form> answer, Action action)
         {
-            List<string> texts = new List<string>();
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
                 foreach (Form open in Application.OpenForms)
                 {
-                    if (open.GetType().Name == "MessageBoxForm" && open.Visible)
+                    if (open.Visible && match(open))
                     {
-                        FieldInfo text = open.GetType().GetField("msgbox_text", ALL);
-                        texts.Add(text == null ? open.Text : (string)text.GetValue(open));
-                        open.DialogResult = texts.Count <= answers.Length ? answers[texts.Count - 1] : DialogResult.OK;
+                        answer(open);
                         break;
                     }
                 }
@@ -81,6 +78,20 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon.Tests
                 timer.Stop();
                 timer.Dispose();
             }
+        }
+
+        /// <summary>
+        /// 运行 action，期间出现的消息框依次按 answers 回答，返回各消息框的文字
+        /// </summary>
+        public static List<string> Answer(Action action, params DialogResult[] answers)
+        {
+            List<string> texts = new List<string>();
+            WhenOpen(open => open.GetType().Name == "MessageBoxForm", delegate (Form open)
+            {
+                FieldInfo text = open.GetType().GetField("msgbox_text", ALL);
+                texts.Add(text == null ? open.Text : (string)text.GetValue(open));
+                open.DialogResult = texts.Count <= answers.Length ? answers[texts.Count - 1] : DialogResult.OK;
+            }, action);
             return texts;
         }
     }
