@@ -43,7 +43,7 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public static float GetSum(DataGridView dgv)
         {
-            throw new NotImplementedException();
+            return GetTotal(dgv, "Sum");
         }
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public static float GetCost(DataGridView dgv)
         {
-            throw new NotImplementedException();
+            return GetTotal(dgv, "Cost");
         }
 
         /// <summary>
@@ -59,7 +59,24 @@ namespace CalmeVik.GBMMS.Facade
         /// </summary>
         public static float GetFraction(DataGridView dgv)
         {
-            throw new NotImplementedException();
+            return GetTotal(dgv, "Fraction");
+        }
+
+        /// <summary>
+        /// 表格某列的合计
+        /// </summary>
+        private static float GetTotal(DataGridView dgv, string column)
+        {
+            float total = 0;
+            foreach (DataGridViewRow row in dgv.Rows)
+            {
+                object value = row.Cells[column].Value;
+                if (value != null && value != DBNull.Value)
+                {
+                    total += Convert.ToSingle(value);
+                }
+            }
+            return total;
         }
     }
 }
