@@ -248,7 +248,7 @@ namespace CalmeVik.GBMMS.Facade
         public DataTable GetScrapsMdcChsBatchByChsCode(string chsCode)
         {
             return DbHelper.ExecuteTable(
-                SCRAPS_CHS_BATCH_SQL + "where r.chs_code like @p0 || '%' order by r.id, b.in_storage_date", chsCode);
+                SCRAPS_CHS_BATCH_SQL + "where r.chs_code ilike @p0 || '%' order by r.id, b.in_storage_date", chsCode);
         }
 
         /// <summary>
@@ -279,8 +279,7 @@ namespace CalmeVik.GBMMS.Facade
             DbHelper.ExecuteNonQuery(
                 "insert into in_chs_storage_history (in_storage_id, chs_mdc_id, name, chs_code, count, price, in_date, "
                 + "in_storage_date, standards, type_code, unit_code, production_area_code, supply_factory_code, worker) "
-                + "values (coalesce(@p0, ''), @p1, coalesce(@p2, ''), coalesce(@p3, ''), @p4, @p5, @p6, @p7, coalesce(@p8, ''), "
-                + "coalesce(@p9, ''), coalesce(@p10, ''), coalesce(@p11, ''), coalesce(@p12, ''), coalesce(@p13, ''))",
+                + "values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, coalesce(@p10, ''), @p11, @p12, @p13)",
                 inChsStorage.InStorageID, inChsStorage.ChsMdcID, inChsStorage.Name, inChsStorage.ChsCode,
                 inChsStorage.Count, inChsStorage.Price, inChsStorage.InDate.Date, inChsStorage.InStorageDate,
                 inChsStorage.Standards, inChsStorage.TypeCode, inChsStorage.UnitCode, inChsStorage.ProductionAreaCode,
@@ -302,8 +301,8 @@ namespace CalmeVik.GBMMS.Facade
         {
             DbHelper.ExecuteNonQuery(
                 "insert into mdc_chs_room (id, name, chs_code, standards, type_code, unit_code, production_area_code, "
-                + "is_fraction, is_discount, is_unsell, fraction_base, discount) values (@p0, @p1, coalesce(@p2, ''), "
-                + "coalesce(@p3, ''), coalesce(@p4, ''), coalesce(@p5, ''), coalesce(@p6, ''), @p7, @p8, @p9, @p10, @p11)",
+                + "is_fraction, is_discount, is_unsell, fraction_base, discount) "
+                + "values (@p0, @p1, @p2, @p3, @p4, coalesce(@p5, ''), @p6, @p7, @p8, @p9, @p10, @p11)",
                 mdcChsRoom.ID, mdcChsRoom.Name, mdcChsRoom.ChsCode, mdcChsRoom.Standards, mdcChsRoom.TypeCode,
                 mdcChsRoom.UnitCode, mdcChsRoom.ProductionAreaCode, mdcChsRoom.IsFraction, mdcChsRoom.IsDiscount,
                 mdcChsRoom.IsUnSell, mdcChsRoom.FractionBase, mdcChsRoom.Discount);
@@ -315,8 +314,8 @@ namespace CalmeVik.GBMMS.Facade
         public void UpdateMdcChsRoom(MdcChsRoom mdcChsRoom)
         {
             DbHelper.ExecuteNonQuery(
-                "update mdc_chs_room set name = @p1, chs_code = coalesce(@p2, ''), standards = coalesce(@p3, ''), "
-                + "type_code = coalesce(@p4, ''), unit_code = coalesce(@p5, unit_code), production_area_code = coalesce(@p6, ''), "
+                "update mdc_chs_room set name = @p1, chs_code = @p2, standards = @p3, "
+                + "type_code = @p4, unit_code = coalesce(@p5, unit_code), production_area_code = @p6, "
                 + "is_fraction = @p7, is_discount = @p8, is_unsell = @p9, fraction_base = @p10, discount = @p11 where id = @p0",
                 mdcChsRoom.ID, mdcChsRoom.Name, mdcChsRoom.ChsCode, mdcChsRoom.Standards, mdcChsRoom.TypeCode,
                 mdcChsRoom.UnitCode, mdcChsRoom.ProductionAreaCode, mdcChsRoom.IsFraction, mdcChsRoom.IsDiscount,
@@ -330,7 +329,7 @@ namespace CalmeVik.GBMMS.Facade
         {
             DbHelper.ExecuteNonQuery(
                 "insert into mdc_chs_batch (id, in_storage_date, count, in_count, in_price, out_price, supply_factory_code, price_code) "
-                + "values (@p0, @p1, @p2, @p3, @p4, @p5, coalesce(@p6, ''), coalesce(@p7, '')) "
+                + "values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7) "
                 + "on conflict (id, in_storage_date) do update set count = mdc_chs_batch.count + excluded.count, "
                 + "in_count = mdc_chs_batch.in_count + excluded.in_count, in_price = excluded.in_price, out_price = excluded.out_price",
                 mdcChsBatch.ID, mdcChsBatch.InStorageDate, mdcChsBatch.Count, mdcChsBatch.InCount, mdcChsBatch.InPrice,
