@@ -26,14 +26,16 @@ namespace CalmeVik.GBMMS.Facade
             return GetUnit(false);
         }
 
+        /// <summary>
+        /// 取得单位：true 西药，false 中药
+        /// </summary>
         private static Bind[] GetUnit(bool isMdc)
         {
-            DataTable tbl = DbHelper.ExecuteTable(
-                "select code, name from base_info where is_mdc = @p0 and kind = '单位' order by code", isMdc);
+            DataTable tbl = new BaseInfoFCD().GetBaseInfo(isMdc, "单位");
             Bind[] units = new Bind[tbl.Rows.Count];
             for (int i = 0; i < units.Length; i++)
             {
-                units[i] = new Bind(tbl.Rows[i]["name"].ToString(), tbl.Rows[i]["code"].ToString());
+                units[i] = new Bind(tbl.Rows[i]["Name"].ToString(), tbl.Rows[i]["Code"].ToString());
             }
             return units;
         }
