@@ -86,8 +86,8 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon.Tests
             Assert.Equal(new[] { name }, Column(supply, "Name"));
             // 调用者用 ShowDialog 打开：按钮选中后对话框以 OK 关闭（没关上时第二次计时取消，免得挂住）
             int ticks = 0;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
+            DialogResult result = DialogResult.None;
+            Ui.WhenOpen(open => open == form, delegate (Form open)
             {
                 if (++ticks == 1)
                 {
@@ -98,10 +98,7 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon.Tests
                 {
                     form.DialogResult = DialogResult.Cancel;
                 }
-            };
-            timer.Start();
-            DialogResult result = form.ShowDialog();
-            timer.Dispose();
+            }, () => result = form.ShowDialog());
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal(supplier, form.SupplyFactoryBind.Name);
             Assert.Equal(code, form.SupplyFactoryBind.Code);
