@@ -286,7 +286,7 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon
         }
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            this.Close();
+            this.DialogResult = DialogResult.Cancel;
         }
         private void btnOk_Click(object sender, EventArgs e)
         {
@@ -525,8 +525,9 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon
         }
 
         /// <summary>
-        /// Cancel sets CausesValidation = false, so the form can still be closed while this check
-        /// fails. e.Cancel keeps focus in the receipt box until the number is valid.
+        /// Cancel sets CausesValidation = false and closes the modal form through DialogResult, which
+        /// skips validation, so the form can still be closed while this check fails. e.Cancel keeps
+        /// focus in the receipt box until the number is valid.
         /// </summary>
         private void txtID_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {

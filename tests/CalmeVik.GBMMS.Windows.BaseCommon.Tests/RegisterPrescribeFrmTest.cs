@@ -163,6 +163,28 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon.Tests
         }
 
         [Fact]
+        public void CancelClosesTheModalDialogWithAnEmptyReceipt()
+        {
+            Form form = Ui.Open("张三", "0", "register");
+            int clicks = 0;
+            Ui.WhenOpen(open => open == form, delegate (Form open)
+            {
+                if (clicks++ == 0)
+                {
+                    Ui.Call(open, "btnCancel_Click", Ui.Get<Button>(open, "btnCancel"), EventArgs.Empty);
+                }
+                else
+                {
+                    // Still open: leave with a valid receipt so that the test ends.
+                    Ui.Get<TextBox>(open, "txtID").Text = WEST;
+                    open.Close();
+                }
+            }, () => form.ShowDialog());
+
+            Assert.Equal(1, clicks);
+        }
+
+        [Fact]
         public void CloseAfterSavingIsRemembered()
         {
             try
