@@ -540,9 +540,9 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon
                 return;
             }
 
-            // The number must start with "X". The Enter lookup only checks that it contains "X"
-            // somewhere.
-            if (id.IndexOf("X") != 0)
+            // An "X" may stand only at the start, for a Western receipt. A number without one is a
+            // herbal receipt, as in the Enter lookup.
+            if (id.IndexOf("X") > 0)
             {
                 error.SetError(txtID, "消费单号录入错误！");
                 e.Cancel = true;

@@ -229,9 +229,10 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon.Tests
 
         [Theory]
         [InlineData(WEST, false, "")]
+        [InlineData(CHS, false, "")]
         [InlineData("X20240305", true, "消费单号位数不正确！")]
-        [InlineData("Z2024030500002", true, "消费单号录入错误！")]
-        public void ReceiptBoxNeedsFourteenCharactersStartingWithX(string id, bool cancel, string message)
+        [InlineData("2024030500X002", true, "消费单号录入错误！")]
+        public void ReceiptBoxNeedsFourteenCharactersWithXOnlyAtTheStart(string id, bool cancel, string message)
         {
             Form form = Open();
             TextBox txtID = Ui.Get<TextBox>(form, "txtID");
