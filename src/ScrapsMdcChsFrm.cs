@@ -316,6 +316,9 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon
 
             enbScrapsInCount.Text = "";
             cboScrapsUnit.Text = "";
+            // Drops the unit picked for the previous row, so that it must be picked again.
+            cboScrapsUnit.SelectedIndex = -1;
+            cboScrapsUnit.Tag = null;
             enbScrapsInPrice.Text = "";
             nebScrapsOutPrice.Text = "";
             cboIsFraction.Checked = false;
@@ -670,7 +673,7 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon
             mdcChsRoom.ProductionAreaCode = dgvr.Cells["ProductionAreaCode"].Value.ToString();
             mdcChsRoom.Standards = txtStandards.Text;
             mdcChsRoom.TypeCode = dgvr.Cells["TypeCode"].Value.ToString();
-            // UnitCode stays unset unless a unit was picked since the form opened.
+            // UnitCode stays unset unless a unit was picked since the row was selected.
             if (cboScrapsUnit.Tag != null)
             {
                 mdcChsRoom.UnitCode = (cboScrapsUnit.Tag as string);

@@ -421,8 +421,7 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon
         /// </summary>
         private void Clear()
         {
-            // Resets every field shown for a row. lblPriceCode and cboScrapsUnit.Tag are left
-            // untouched.
+            // Resets every field shown for a row. lblPriceCode is left untouched.
             txtBarCode.Text = "";
             cboMdcType.Text = "";
             txtBatchNumber.Text = "";
@@ -438,6 +437,10 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon
             nebCount.Text = "";
             nebPrice.Text = "";
             nebOutPrice.Text = "";
+            // Drops the unit picked for the previous row, so that a row whose unit has no list
+            // entry saves an empty unit code.
+            cboScrapsUnit.SelectedIndex = -1;
+            cboScrapsUnit.Tag = null;
             lblScrapsUnit.Text = lblOutUnit.Text = lblInUnit.Text = "";
             cboScrapsUnit.Text = "";
             nebScrapsPrice.Text = "";
@@ -491,7 +494,7 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon
             // parses it.
             nudScrapsCount.Text = seletView.Cells["ScrapsCount"].Value.ToString();
             // Only SelectedIndexChanged sets the unit code in Tag. Text without a matching list
-            // entry leaves Tag at its previous code.
+            // entry leaves Tag empty, as Clear set it.
             cboScrapsUnit.Text = seletView.Cells["ScrapsUnit"].Value.ToString();
             // A DBNull cell passes this check and sets the price code to "".
             if (seletView.Cells["PriceCode"].Value != null)

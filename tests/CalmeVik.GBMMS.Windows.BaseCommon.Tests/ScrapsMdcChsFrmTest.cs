@@ -117,6 +117,20 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon.Tests
             Assert.Equal(1L, TestDb.Scalar("select count(*) from mdc_chs_price where chs_mdc_id = 'C001*'"));
         }
 
+        [Fact]
+        public void UnitPickedForAnotherRowIsNotSaved()
+        {
+            Form form = Ui.Open("张三", "0", "scraps-chs");
+            Ui.Get<TextBox>(form, "txtChsCode").Text = "D";
+            Ui.Key(form, "txtChsCode_KeyDown", Keys.Enter);
+            Ui.Get<ComboBox>(form, "cboScrapsUnit").SelectedIndex = 1;
+            Grid(form).Rows[1].Selected = true;
+            Ui.Get<NumericUpDown>(form, "nudScrapsCount").Value = 1000;
+            Ui.Get<EditNumBox>(form, "enbScrapsInCount").Text = "1";
+            Ui.Answer(() => Ui.Call(form, "btnScrapsMdc_Click", null, EventArgs.Empty), DialogResult.OK);
+            Assert.Equal("", TestDb.Scalar("select unit_code from mdc_chs_room where id = 'C002*'"));
+        }
+
         [Theory]
         [InlineData(11, 1000, "［当归］库存量不足，不能拆零出售！")]
         [InlineData(2, 0, "未录入单位换算！")]

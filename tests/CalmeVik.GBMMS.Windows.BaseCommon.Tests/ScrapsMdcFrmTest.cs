@@ -124,6 +124,23 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon.Tests
         }
 
         [Theory]
+        [InlineData(false, "")]
+        [InlineData(true, "03")]
+        public void SplitAfterChangingRowsSavesTheUnitShown(bool earlierSplit, string unit)
+        {
+            TestDb.Exec("update mdc_batch set count = 2 where batch_number = 'B2'");
+            if (earlierSplit)
+            {
+                TestDb.Exec("insert into in_storage_history (bar_code,count,unit_code,in_date,in_storage_date) values (@p0,24,'03','2026-12-02','2026-12-01 09:30:00')", BAR + "*");
+            }
+            Form form = Ready(Open(BAR));
+            Grid(form).Rows[1].Selected = true;
+            Ui.Get<NumericUpDown>(form, "nudScrapsCount").Value = 10;
+            Assert.Single(Ui.Answer(() => Ui.Call(form, "btnScrapsMdc_Click", null, EventArgs.Empty), DialogResult.OK));
+            Assert.Equal(unit, Db("select unit_code from mdc_room where bar_code = @p0 || '*'"));
+        }
+
+        [Theory]
         [InlineData(1, 24, DialogResult.OK, "［阿莫西林胶囊］库存量不足，不能拆零出售！")]
         [InlineData(0, 0, DialogResult.OK, "未录入拆零数量！")]
         [InlineData(0, 24, DialogResult.Cancel, "是否确定将［阿莫西林胶囊］\n 1［盒］拆成24［粒］出售？")]
