@@ -337,8 +337,12 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon
         {
             txtID.Text = curRow.Cells["ID"].Value.ToString();
             cboMdcType.Text = curRow.Cells["Type"].Value.ToString();
-            // The date control takes a string, so the cell is normalised to yyyy-MM-dd.
-            dtpInStorageDate.Value = DateTime.Parse(curRow.Cells["InStorageDate"].Value.ToString()).ToString("yyyy-MM-dd");
+            // The date control takes a string, so the cell is normalised to yyyy-MM-dd. An empty
+            // cell leaves the box as Clear set it, as in ToUIMdcChsBatch.
+            if (curRow.Cells["InStorageDate"].Value.ToString() != "")
+            {
+                dtpInStorageDate.Value = DateTime.Parse(curRow.Cells["InStorageDate"].Value.ToString()).ToString("yyyy-MM-dd");
+            }
             txtName.Text = curRow.Cells["Name"].Value.ToString();
             cboProductionFactory.Text = curRow.Cells["ProductionArea"].Value.ToString();
             nebCount.Text = curRow.Cells["Count"].Value.ToString();
@@ -346,7 +350,7 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon
             lblScrapsingUnit.Text = cboUnit.Text = curRow.Cells["Unit"].Value.ToString();
             nebPrice.Text = curRow.Cells["InPrice"].Value.ToString();
             nebOutPrice.Text = curRow.Cells["OutPrice"].Value.ToString();
-            // Only IsFraction, IsDiscount and PriceCode are checked for null. The other cells are
+            // Only the date, IsFraction, IsDiscount and PriceCode are checked. The other cells are
             // read as if always present.
             if (curRow.Cells["IsFraction"].Value != null)
             {
