@@ -276,11 +276,17 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon
         private void GetMember(string consumptionID)
         {
             MemberConsumption mbrConsumption = returnedMedicineFCD.GetMemberConsumption(consumptionID);
-            // A member sale with no identity card loads no member, and the member boxes keep their
-            // earlier values.
+            // A member sale with no identity card loads no member: the member boxes are cleared and
+            // the balances start at 0, so no earlier member's card is written.
             if (mbrConsumption.IdentityCard != "" && mbrConsumption.IdentityCard != null)
             {
                 ShowMember(returnedMedicineFCD.GetMemberCardByIdentity(mbrConsumption.IdentityCard));
+            }
+            else
+            {
+                ClearMember();
+                nebFraction.Text = nebCash.Text = "0";
+                ReCompute();
             }
         }
 

@@ -175,6 +175,21 @@ namespace CalmeVik.GBMMS.Windows.BaseCommon.Tests
                 + " from member_card m, member_consumption"));
         }
 
+        [Fact]
+        public void MemberSaleWithoutIdentityAfterAnotherMemberLeavesThatCardAlone()
+        {
+            TestDb.Exec("insert into consumption (id, real_pay) values ('X003', 18); insert into consumption_pay values ('X003', '02', 18);"
+                + " insert into retail (consumption_id, bar_code, count, out_price, discount) values ('X003', 'A1', 1, 20, 90);"
+                + " insert into member_consumption values ('X003', '', 18, 1.8);");
+            LookUp("X002");
+            Ui.Get<TextBox>(form, "txtConsumptionID").Text = "X003";
+            Ui.Key(form, "txtConsumptionID_KeyDown", Keys.Return);
+            Assert.Equal("||0.00", string.Join("|", Text("txtUserID"), Text("txtName"), Text("nebCash")));
+            Type(0, "1");
+            Assert.Equal(2, Return(DialogResult.OK, DialogResult.OK).Count);
+            Assert.Equal("100|500", TestDb.Scalar("select cash || '|' || fraction from member_card"));
+        }
+
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
