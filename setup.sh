@@ -12,8 +12,12 @@ if [ ${#need[@]} -gt 0 ]; then
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
 fi
 cluster=$(pg_lsclusters -h | awk 'NR==1 {print $1" "$2}')
-pg_ctlcluster $cluster start 2>/dev/null || true
-until su postgres -c "pg_isready -q"; do sleep 1; done
+# 上次被强行结束的服务器留下的锁文件可能让第一次启动失败，故重试，仍不成则显示日志并退出
+for i in $(seq 30); do
+    su postgres -c "pg_isready -q" && break
+    pg_ctlcluster $cluster start 2>/dev/null || sleep 2
+done
+su postgres -c "pg_isready -q" || { tail -5 /var/log/postgresql/postgresql-*.log; exit 1; }
 psql_su() { su postgres -c "psql -v ON_ERROR_STOP=1 -qAt $*"; }
 [ "$(psql_su "-c \"select 1 from pg_roles where rolname = 'gbmms'\"")" = 1 ] \
     || psql_su "-c \"create role gbmms login password 'gbmms'\""
